@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
-using System.Runtime.Serialization.Formatters.Binary;
-using System.Xml.Serialization;
 using Xunit;
 using 个人图书管理;
 
@@ -27,9 +24,7 @@ public class BookTests
     [Fact]
     public void KeepsBookRecordsNumbered()
     {
-        var table = new DataSet1().books;
-        table.AddbooksRow("Lu Xun", "Call to Arms", "978-7-02", "PPH", "20.00", "A1");
-        table.AddbooksRow("Ba Jin", "Family", "978-7-03", "PPH", "25.00", "B2");
+        var table = Filled().books;
         var row = table.NewbooksRow();
         row.BookName = "Rickshaw Boy";
         table.AddbooksRow(row);
@@ -109,6 +104,7 @@ public class BookTests
     {
         var copy = Assert.IsType<DataSet1>(new DataSet1().Clone());
 
+        Assert.Same(copy.Tables["books"], copy.books);
         var row = copy.books.AddbooksRow("Lao She", "Rickshaw Boy", "978-7-04", "PPH", "18.00", "C3");
         Assert.Equal(0, row.编号);
         Assert.Same(row, copy.books.FindBy编号(0));
@@ -117,20 +113,12 @@ public class BookTests
     [Fact]
     public void XmlRoundTripKeepsRows()
     {
-        var serializer = new XmlSerializer(typeof(DataSet1));
-        var text = new StringWriter();
-        serializer.Serialize(text, Filled());
-
-        AssertFoundAgain((DataSet1)serializer.Deserialize(new StringReader(text.ToString())));
+        AssertFoundAgain(RoundTrip.ThroughXml(Filled()));
     }
 
     [Fact]
     public void BinaryRoundTripKeepsRows()
     {
-        var stream = new MemoryStream();
-        new BinaryFormatter().Serialize(stream, Filled());
-        stream.Position = 0;
-
-        AssertFoundAgain((DataSet1)new BinaryFormatter().Deserialize(stream));
+        AssertFoundAgain(RoundTrip.ThroughBinary(Filled()));
     }
 }

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
-using System.Runtime.Serialization.Formatters.Binary;
-using System.Xml.Serialization;
 using melralin.solutions.chirowrite.patient;
 using Xunit;
 
@@ -96,6 +93,7 @@ public class PatientTests
         var set = Filled();
         var copy = Assert.IsType<DataSet1>(set.Clone());
 
+        Assert.Same(copy.Tables["patients"], copy.patients);
         Assert.Equal(0, copy.patients.Count);
         copy.patients.AddpatientsRow(3, "Kim", "Park", null, null);
         Assert.Equal("Kim", copy.patients[0].first_name);
@@ -105,20 +103,12 @@ public class PatientTests
     [Fact]
     public void XmlRoundTripKeepsRows()
     {
-        var serializer = new XmlSerializer(typeof(DataSet1));
-        var text = new StringWriter();
-        serializer.Serialize(text, Filled());
-
-        AssertSameRows((DataSet1)serializer.Deserialize(new StringReader(text.ToString())));
+        AssertSameRows(RoundTrip.ThroughXml(Filled()));
     }
 
     [Fact]
     public void BinaryRoundTripKeepsRows()
     {
-        var stream = new MemoryStream();
-        new BinaryFormatter().Serialize(stream, Filled());
-        stream.Position = 0;
-
-        AssertSameRows((DataSet1)new BinaryFormatter().Deserialize(stream));
+        AssertSameRows(RoundTrip.ThroughBinary(Filled()));
     }
 }
