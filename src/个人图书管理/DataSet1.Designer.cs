@@ -6,9 +6,7 @@ using System.Data;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
-using System.Text;
 using System.Xml;
 using System.Xml.Schema;
 
@@ -36,16 +34,16 @@ namespace 个人图书管理
       if (StrVal != null)
       {
         DataSet dataSet = new DataSet();
-        dataSet.ReadXmlSchema((XmlReader) new XmlTextReader((TextReader) new StringReader(StrVal)) { XmlResolver = null });
+        dataSet.ReadXmlSchema(new XmlTextReader(new StringReader(StrVal)) { XmlResolver = null });
         if (dataSet.Tables["books"] != null)
-          this.Tables.Add((DataTable) new DataSet1.booksDataTable(dataSet.Tables["books"]));
+          this.Tables.Add(new DataSet1.booksDataTable(dataSet.Tables["books"]));
         this.DataSetName = dataSet.DataSetName;
         this.Prefix = dataSet.Prefix;
         this.Namespace = dataSet.Namespace;
         this.Locale = dataSet.Locale;
         this.CaseSensitive = dataSet.CaseSensitive;
         this.EnforceConstraints = dataSet.EnforceConstraints;
-        this.Merge((DataSet) dataSet, false, MissingSchemaAction.Add);
+        this.Merge(dataSet, false, MissingSchemaAction.Add);
         this.InitVars();
       }
       else
@@ -70,7 +68,7 @@ namespace 个人图书管理
     {
       DataSet1 dataSet1 = (DataSet1) base.Clone();
       dataSet1.InitVars();
-      return (DataSet) dataSet1;
+      return dataSet1;
     }
 
     protected override bool ShouldSerializeTables()
@@ -89,7 +87,7 @@ namespace 个人图书管理
       DataSet dataSet = new DataSet();
       dataSet.ReadXml(reader);
       if (dataSet.Tables["books"] != null)
-        this.Tables.Add((DataTable) new DataSet1.booksDataTable(dataSet.Tables["books"]));
+        this.Tables.Add(new DataSet1.booksDataTable(dataSet.Tables["books"]));
       this.DataSetName = dataSet.DataSetName;
       this.Prefix = dataSet.Prefix;
       this.Namespace = dataSet.Namespace;
@@ -103,9 +101,9 @@ namespace 个人图书管理
     protected override XmlSchema GetSchemaSerializable()
     {
       MemoryStream memoryStream = new MemoryStream();
-      this.WriteXmlSchema((XmlWriter) new XmlTextWriter((Stream) memoryStream, (Encoding) null));
+      this.WriteXmlSchema(new XmlTextWriter(memoryStream, null));
       memoryStream.Position = 0L;
-      return XmlSchema.Read((XmlReader) new XmlTextReader((Stream) memoryStream), (ValidationEventHandler) null);
+      return XmlSchema.Read(new XmlTextReader(memoryStream), null);
     }
 
     internal void InitVars()
@@ -125,7 +123,7 @@ namespace 个人图书管理
       this.CaseSensitive = false;
       this.EnforceConstraints = true;
       this.tablebooks = new DataSet1.booksDataTable();
-      this.Tables.Add((DataTable) this.tablebooks);
+      this.Tables.Add(this.tablebooks);
     }
 
     private bool ShouldSerializebooks()
@@ -254,7 +252,7 @@ namespace 个人图书管理
 
       public void AddbooksRow(DataSet1.booksRow row)
       {
-        this.Rows.Add((DataRow) row);
+        this.Rows.Add(row);
       }
 
       public DataSet1.booksRow AddbooksRow(
@@ -266,9 +264,9 @@ namespace 个人图书管理
         string SheftName)
       {
         DataSet1.booksRow row = (DataSet1.booksRow) this.NewRow();
-        object[] objArray = new object[7]{(object) Author, (object) BookName, (object) ISBN, (object) Press, (object) Price, (object) SheftName, null};
+        object[] objArray = new object[7]{Author, BookName, ISBN, Press, Price, SheftName, null};
         row.ItemArray = objArray;
-        this.Rows.Add((DataRow) row);
+        this.Rows.Add(row);
         return row;
       }
 
@@ -276,7 +274,7 @@ namespace 个人图书管理
       {
         return (DataSet1.booksRow) this.Rows.Find(new object[1]
         {
-          (object) 编号
+          编号
         });
       }
 
@@ -289,12 +287,12 @@ namespace 个人图书管理
       {
         DataSet1.booksDataTable booksDataTable = (DataSet1.booksDataTable) base.Clone();
         booksDataTable.InitVars();
-        return (DataTable) booksDataTable;
+        return booksDataTable;
       }
 
       protected override DataTable CreateInstance()
       {
-        return (DataTable) new DataSet1.booksDataTable();
+        return new DataSet1.booksDataTable();
       }
 
       internal void InitVars()
@@ -310,21 +308,21 @@ namespace 个人图书管理
 
       private void InitClass()
       {
-        this.columnAuthor = new DataColumn("Author", typeof (string), (string) null, MappingType.Element);
+        this.columnAuthor = new DataColumn("Author", typeof (string), null, MappingType.Element);
         this.Columns.Add(this.columnAuthor);
-        this.columnBookName = new DataColumn("BookName", typeof (string), (string) null, MappingType.Element);
+        this.columnBookName = new DataColumn("BookName", typeof (string), null, MappingType.Element);
         this.Columns.Add(this.columnBookName);
-        this.columnISBN = new DataColumn("ISBN", typeof (string), (string) null, MappingType.Element);
+        this.columnISBN = new DataColumn("ISBN", typeof (string), null, MappingType.Element);
         this.Columns.Add(this.columnISBN);
-        this.columnPress = new DataColumn("Press", typeof (string), (string) null, MappingType.Element);
+        this.columnPress = new DataColumn("Press", typeof (string), null, MappingType.Element);
         this.Columns.Add(this.columnPress);
-        this.columnPrice = new DataColumn("Price", typeof (string), (string) null, MappingType.Element);
+        this.columnPrice = new DataColumn("Price", typeof (string), null, MappingType.Element);
         this.Columns.Add(this.columnPrice);
-        this.columnSheftName = new DataColumn("SheftName", typeof (string), (string) null, MappingType.Element);
+        this.columnSheftName = new DataColumn("SheftName", typeof (string), null, MappingType.Element);
         this.Columns.Add(this.columnSheftName);
-        this.column编号 = new DataColumn("编号", typeof (int), (string) null, MappingType.Element);
+        this.column编号 = new DataColumn("编号", typeof (int), null, MappingType.Element);
         this.Columns.Add(this.column编号);
-        this.Constraints.Add((Constraint) new UniqueConstraint("Constraint1", new DataColumn[1]
+        this.Constraints.Add(new UniqueConstraint("Constraint1", new DataColumn[1]
         {
           this.column编号
         }, true));
@@ -340,7 +338,7 @@ namespace 个人图书管理
 
       protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
       {
-        return (DataRow) new DataSet1.booksRow(builder);
+        return new DataSet1.booksRow(builder);
       }
 
       protected override Type GetRowType()
@@ -353,7 +351,7 @@ namespace 个人图书管理
         base.OnRowChanged(e);
         if (this.booksRowChanged == null)
           return;
-        this.booksRowChanged((object) this, new DataSet1.booksRowChangeEvent((DataSet1.booksRow) e.Row, e.Action));
+        this.booksRowChanged(this, new DataSet1.booksRowChangeEvent((DataSet1.booksRow) e.Row, e.Action));
       }
 
       protected override void OnRowChanging(DataRowChangeEventArgs e)
@@ -361,7 +359,7 @@ namespace 个人图书管理
         base.OnRowChanging(e);
         if (this.booksRowChanging == null)
           return;
-        this.booksRowChanging((object) this, new DataSet1.booksRowChangeEvent((DataSet1.booksRow) e.Row, e.Action));
+        this.booksRowChanging(this, new DataSet1.booksRowChangeEvent((DataSet1.booksRow) e.Row, e.Action));
       }
 
       protected override void OnRowDeleted(DataRowChangeEventArgs e)
@@ -369,7 +367,7 @@ namespace 个人图书管理
         base.OnRowDeleted(e);
         if (this.booksRowDeleted == null)
           return;
-        this.booksRowDeleted((object) this, new DataSet1.booksRowChangeEvent((DataSet1.booksRow) e.Row, e.Action));
+        this.booksRowDeleted(this, new DataSet1.booksRowChangeEvent((DataSet1.booksRow) e.Row, e.Action));
       }
 
       protected override void OnRowDeleting(DataRowChangeEventArgs e)
@@ -377,12 +375,12 @@ namespace 个人图书管理
         base.OnRowDeleting(e);
         if (this.booksRowDeleting == null)
           return;
-        this.booksRowDeleting((object) this, new DataSet1.booksRowChangeEvent((DataSet1.booksRow) e.Row, e.Action));
+        this.booksRowDeleting(this, new DataSet1.booksRowChangeEvent((DataSet1.booksRow) e.Row, e.Action));
       }
 
       public void RemovebooksRow(DataSet1.booksRow row)
       {
-        this.Rows.Remove((DataRow) row);
+        this.Rows.Remove(row);
       }
     }
 
@@ -407,14 +405,13 @@ namespace 个人图书管理
           }
           catch (InvalidCastException ex)
           {
-            ProjectData.SetProjectError((Exception) ex);
-            throw new StrongTypingException("无法获取值，因为它是 DBNull。", (Exception) ex);
+            throw new StrongTypingException("无法获取值，因为它是 DBNull。", ex);
           }
         }
 
         set
         {
-          this[this.tablebooks.AuthorColumn] = (object) value;
+          this[this.tablebooks.AuthorColumn] = value;
         }
       }
 
@@ -428,14 +425,13 @@ namespace 个人图书管理
           }
           catch (InvalidCastException ex)
           {
-            ProjectData.SetProjectError((Exception) ex);
-            throw new StrongTypingException("无法获取值，因为它是 DBNull。", (Exception) ex);
+            throw new StrongTypingException("无法获取值，因为它是 DBNull。", ex);
           }
         }
 
         set
         {
-          this[this.tablebooks.BookNameColumn] = (object) value;
+          this[this.tablebooks.BookNameColumn] = value;
         }
       }
 
@@ -449,14 +445,13 @@ namespace 个人图书管理
           }
           catch (InvalidCastException ex)
           {
-            ProjectData.SetProjectError((Exception) ex);
-            throw new StrongTypingException("无法获取值，因为它是 DBNull。", (Exception) ex);
+            throw new StrongTypingException("无法获取值，因为它是 DBNull。", ex);
           }
         }
 
         set
         {
-          this[this.tablebooks.ISBNColumn] = (object) value;
+          this[this.tablebooks.ISBNColumn] = value;
         }
       }
 
@@ -470,14 +465,13 @@ namespace 个人图书管理
           }
           catch (InvalidCastException ex)
           {
-            ProjectData.SetProjectError((Exception) ex);
-            throw new StrongTypingException("无法获取值，因为它是 DBNull。", (Exception) ex);
+            throw new StrongTypingException("无法获取值，因为它是 DBNull。", ex);
           }
         }
 
         set
         {
-          this[this.tablebooks.PressColumn] = (object) value;
+          this[this.tablebooks.PressColumn] = value;
         }
       }
 
@@ -491,14 +485,13 @@ namespace 个人图书管理
           }
           catch (InvalidCastException ex)
           {
-            ProjectData.SetProjectError((Exception) ex);
-            throw new StrongTypingException("无法获取值，因为它是 DBNull。", (Exception) ex);
+            throw new StrongTypingException("无法获取值，因为它是 DBNull。", ex);
           }
         }
 
         set
         {
-          this[this.tablebooks.PriceColumn] = (object) value;
+          this[this.tablebooks.PriceColumn] = value;
         }
       }
 
@@ -512,14 +505,13 @@ namespace 个人图书管理
           }
           catch (InvalidCastException ex)
           {
-            ProjectData.SetProjectError((Exception) ex);
-            throw new StrongTypingException("无法获取值，因为它是 DBNull。", (Exception) ex);
+            throw new StrongTypingException("无法获取值，因为它是 DBNull。", ex);
           }
         }
 
         set
         {
-          this[this.tablebooks.SheftNameColumn] = (object) value;
+          this[this.tablebooks.SheftNameColumn] = value;
         }
       }
 
@@ -531,7 +523,7 @@ namespace 个人图书管理
         }
         set
         {
-          this[this.tablebooks.编号Column] = (object) value;
+          this[this.tablebooks.编号Column] = value;
         }
       }
 
@@ -542,7 +534,7 @@ namespace 个人图书管理
 
       public void SetAuthorNull()
       {
-        this[this.tablebooks.AuthorColumn] = RuntimeHelpers.GetObjectValue(Convert.DBNull);
+        this[this.tablebooks.AuthorColumn] = Convert.DBNull;
       }
 
       public bool IsBookNameNull()
@@ -552,7 +544,7 @@ namespace 个人图书管理
 
       public void SetBookNameNull()
       {
-        this[this.tablebooks.BookNameColumn] = RuntimeHelpers.GetObjectValue(Convert.DBNull);
+        this[this.tablebooks.BookNameColumn] = Convert.DBNull;
       }
 
       public bool IsISBNNull()
@@ -562,7 +554,7 @@ namespace 个人图书管理
 
       public void SetISBNNull()
       {
-        this[this.tablebooks.ISBNColumn] = RuntimeHelpers.GetObjectValue(Convert.DBNull);
+        this[this.tablebooks.ISBNColumn] = Convert.DBNull;
       }
 
       public bool IsPressNull()
@@ -572,7 +564,7 @@ namespace 个人图书管理
 
       public void SetPressNull()
       {
-        this[this.tablebooks.PressColumn] = RuntimeHelpers.GetObjectValue(Convert.DBNull);
+        this[this.tablebooks.PressColumn] = Convert.DBNull;
       }
 
       public bool IsPriceNull()
@@ -582,7 +574,7 @@ namespace 个人图书管理
 
       public void SetPriceNull()
       {
-        this[this.tablebooks.PriceColumn] = RuntimeHelpers.GetObjectValue(Convert.DBNull);
+        this[this.tablebooks.PriceColumn] = Convert.DBNull;
       }
 
       public bool IsSheftNameNull()
@@ -592,7 +584,7 @@ namespace 个人图书管理
 
       public void SetSheftNameNull()
       {
-        this[this.tablebooks.SheftNameColumn] = RuntimeHelpers.GetObjectValue(Convert.DBNull);
+        this[this.tablebooks.SheftNameColumn] = Convert.DBNull;
       }
     }
 
