@@ -30,11 +30,11 @@ namespace 个人图书管理
 
     protected DataSet1(SerializationInfo info, StreamingContext context)
     {
-      string StrVal = StringType.FromObject(info.GetValue("XmlSchema", typeof (string)));
-      if (StrVal != null)
+      string schemaXml = StringType.FromObject(info.GetValue("XmlSchema", typeof (string)));
+      if (schemaXml != null)
       {
         DataSet dataSet = new DataSet();
-        dataSet.ReadXmlSchema(new XmlTextReader(new StringReader(StrVal)) { XmlResolver = null });
+        dataSet.ReadXmlSchema(new XmlTextReader(new StringReader(schemaXml)) { XmlResolver = null });
         if (dataSet.Tables["books"] != null)
           this.Tables.Add(new DataSet1.booksDataTable(dataSet.Tables["books"]));
         this.DataSetName = dataSet.DataSetName;
@@ -264,8 +264,7 @@ namespace 个人图书管理
         string SheftName)
       {
         DataSet1.booksRow row = (DataSet1.booksRow) this.NewRow();
-        object[] objArray = new object[7]{Author, BookName, ISBN, Press, Price, SheftName, null};
-        row.ItemArray = objArray;
+        row.ItemArray = new object[7]{Author, BookName, ISBN, Press, Price, SheftName, null};
         this.Rows.Add(row);
         return row;
       }
